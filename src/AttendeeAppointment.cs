@@ -59,18 +59,18 @@ namespace TestScheduleTelerik
 		/// </summary>
 		public override void CopyFrom(IAppointment other)
 		{
-			if (other is AttendeeAppointment copyFromApps && copyFromApps.AttachedCc != null)
+			if (other is AttendeeAppointment ccSource && ccSource.AttachedCc != null)
 			{
-				this.AttachedCc = new CcItem { CcProperty = copyFromApps.AttachedCc.CcProperty };
+				this.AttachedCc = new CcItem { CcProperty = ccSource.AttachedCc.CcProperty };
 				this.Attendees.Clear();
-				this.Attendees.AddRange(copyFromApps.Attendees);
+				this.Attendees.AddRange(ccSource.Attendees);
 			}
 
-			if (other is AttendeeAppointment copyFromAppAnother && copyFromAppAnother.AttachedBb != null)
+			if (other is AttendeeAppointment bbSource && bbSource.AttachedBb != null)
 			{
-				this.AttachedBb = new BbItem { BbProperty = copyFromAppAnother.AttachedBb.BbProperty };
+				this.AttachedBb = new BbItem { BbProperty = bbSource.AttachedBb.BbProperty };
 				this.Attendees.Clear();
-				this.Attendees.AddRange(copyFromAppAnother.Attendees);
+				this.Attendees.AddRange(bbSource.Attendees);
 			}
 
 			base.CopyFrom(other);
